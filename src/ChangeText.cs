@@ -1,0 +1,4 @@
+namespace CPS_NoneDisplay
+{
+public delegate void ChangeTextHandler(int str );
+}
