@@ -12,7 +12,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 
 using CPS_NoneDisplay.Data;
-using CPS_NoneDisplay.ExcelUtil;
 
 namespace CPS_NoneDisplay
 {
@@ -269,9 +268,9 @@ namespace CPS_NoneDisplay
         private void mS_File_New_Click(object sender, EventArgs e)
         {
             mS_File.Enabled = false;
-            dataApplication = new DataApplication();
             if (tabControl1.Visible == false)
             {
+                dataApplication = new DataApplication();
                 instanceFormChInfo.LoadData(dataApplication.dataChannelInfor);
                 getSettingFile();
                 filePath = null;
@@ -283,6 +282,7 @@ namespace CPS_NoneDisplay
                 DialogResult dr = suggestionForClearData();
                 if (dr == DialogResult.Yes)
                 {
+                    dataApplication = new DataApplication();
                     instanceFormChInfo.LoadData(dataApplication.dataChannelInfor);
                     FormMain_Load(this, null);
                     getSettingFile();
@@ -452,6 +452,7 @@ namespace CPS_NoneDisplay
         {
             if (instanceFormChInfo.Visible == false)
             {
+                instanceFormChInfo.LoadData(dataApplication.dataChannelInfor);
                 instanceFormChInfo.Show();
             }
         }
@@ -790,6 +791,8 @@ namespace CPS_NoneDisplay
                 frItform.cbB_JmpFreq.Enabled = true;
                 frItform.cbB_FrequencyBand.Enabled = true;
                 frItform.tB_Embeddedinformation.Enabled = true;
+                frItform.portName = this.portName;
+                frItform.ShowDialog();
             }
         }
 

@@ -1918,8 +1918,8 @@ namespace CPS_NoneDisplay.Data {
             bufForData.dataSysInfor.Voice = (data[0] & 0x60) >> 5;
             bufForData.dataSysInfor.Tail = (data[0] & 0x07);
             bufForData.dataSysInfor.FHType = (data[1] & 0x03);
-            bufForData.dataSysInfor.Testjump = (data[1] & 0x04);
-            bufForData.dataSysInfor.Testmode = (data[1] & 0x18);
+            bufForData.dataSysInfor.Testjump = (data[1] & 0x04) >> 2;
+            bufForData.dataSysInfor.Testmode = (data[1] & 0x18) >> 3;
         }
 
         private void explainSystemData3(byte[] data)
