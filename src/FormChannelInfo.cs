@@ -135,8 +135,8 @@ namespace CPS_NoneDisplay
             string text = Convert.ToString(value).Trim();
             if (column == col_RxFreq && isFrequency(text)) ch.RxFreq = text;
             if (column == col_TxFreq && isFrequency(text)) ch.TxFreq = text;
-            if (column == col_RxCtsDcs) ch.RxCtsDcs = text;
-            if (column == col_TxCtsDcs) ch.TxCtsDcs = text;
+            if (column == col_RxCtsDcs && text != "") ch.RxCtsDcs = text;
+            if (column == col_TxCtsDcs && text != "") ch.TxCtsDcs = text;
             if (column == col_PowerMode) ch.PowerMode = col_PowerMode.Items.IndexOf(value);
             if (column == col_BandWide) ch.BandWide = col_BandWide.Items.IndexOf(value);
             if (column == col_ScanAdd) ch.ScanAdd = true.Equals(value) ? 1 : 0;
