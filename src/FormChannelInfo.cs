@@ -13,34 +13,6 @@ namespace CPS_NoneDisplay
         public FormChannelInfo(DataApplication data)
         {
             InitializeComponent();
-            bool english = (FormMain.GetLang() == "English");
-            foreach (DataGridViewComboBoxColumn column in new DataGridViewComboBoxColumn[] { col_RxCtsDcs, col_TxCtsDcs })
-            {
-                column.Items.Add(offText());
-                column.Items.AddRange(CommonFuncticon.CTCSSList.ToArray());
-                column.Items.AddRange(CommonFuncticon.DCSList.ToArray());
-            }
-            if (english)
-            {
-                this.Text = "Channel Info";
-                col_ChannelID.HeaderText = "Channel";
-                col_RxFreq.HeaderText = "RX Frequency";
-                col_TxFreq.HeaderText = "TX Frequency";
-                col_RxCtsDcs.HeaderText = "Decode";
-                col_TxCtsDcs.HeaderText = "Encode";
-                col_PowerMode.HeaderText = "Power";
-                col_BandWide.HeaderText = "Bandwidth";
-                col_ScanAdd.HeaderText = "Scan Add";
-                col_BusyLock.HeaderText = "Busy Lock";
-                col_JmpFreq.HeaderText = "Hopping";
-                col_TestCode.HeaderText = "Test Code";
-                col_TestCodeType.HeaderText = "Test Code Type";
-                col_TestCode1.HeaderText = "Test Code 1";
-            }
-            col_PowerMode.Items.AddRange(english ? new object[] { "High", "Low" } : new object[] { "高", "低" });
-            col_BandWide.Items.AddRange(english ? new object[] { "Narrow", "Wide" } : new object[] { "窄带", "宽带" });
-            col_TestCodeType.Items.AddRange(english ? new object[] { "CTCSS/CDCSS", "DCS Sub-audio", "DCS Signalling", "Temporary Signalling" }
-                                                    : new object[] { "CTCSS/CDCSS", "DCS对亚", "DCS对讯", "临时信令" });
             LoadData(data.dataChannelInfor);
         }
 
@@ -51,6 +23,7 @@ namespace CPS_NoneDisplay
         {
             channels = channelInfo;
             loading = true;
+            changeLanguage();
             dgv_Channel.Rows.Clear();
             for (int i = 0; i < channels.Length; i++)
             {
@@ -58,6 +31,35 @@ namespace CPS_NoneDisplay
                 showChannel(i);
             }
             loading = false;
+        }
+
+        /// <summary>
+        /// 按当前语言显示标题和选项 Titles and choices in the current language
+        /// </summary>
+        private void changeLanguage()
+        {
+            bool english = (FormMain.GetLang() == "English");
+            string[] headers = english ? new string[] { "Channel", "RX Frequency", "TX Frequency", "Decode", "Encode", "Power", "Bandwidth", "Scan Add", "Busy Lock", "Hopping", "Test Code", "Test Code Type", "Test Code 1" }
+                                       : new string[] { "信道号", "接收频率", "发射频率", "亚音解码", "亚音编码", "发射功率", "宽窄带", "扫描添加", "繁忙锁定", "跳频", "测码", "测码类型", "测码1" };
+            for (int i = 0; i < headers.Length; i++)
+            {
+                dgv_Channel.Columns[i].HeaderText = headers[i];
+            }
+            this.Text = english ? "Channel Info" : "信道信息";
+            foreach (DataGridViewComboBoxColumn column in new DataGridViewComboBoxColumn[] { col_RxCtsDcs, col_TxCtsDcs })
+            {
+                column.Items.Clear();
+                column.Items.Add(offText());
+                column.Items.AddRange(CommonFuncticon.CTCSSList.ToArray());
+                column.Items.AddRange(CommonFuncticon.DCSList.ToArray());
+            }
+            col_PowerMode.Items.Clear();
+            col_PowerMode.Items.AddRange(english ? new object[] { "High", "Low" } : new object[] { "高", "低" });
+            col_BandWide.Items.Clear();
+            col_BandWide.Items.AddRange(english ? new object[] { "Narrow", "Wide" } : new object[] { "窄带", "宽带" });
+            col_TestCodeType.Items.Clear();
+            col_TestCodeType.Items.AddRange(english ? new object[] { "CTCSS/CDCSS", "DCS Sub-audio", "DCS Signalling", "Temporary Signalling" }
+                                                    : new object[] { "CTCSS/CDCSS", "DCS对亚", "DCS对讯", "临时信令" });
         }
 
         private string offText()
