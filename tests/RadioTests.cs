@@ -56,6 +56,7 @@ namespace CPS_NoneDisplay.Tests
         {
             process.Kill();
             process.WaitForExit();
+            File.Delete(Link);
         }
     }
 
