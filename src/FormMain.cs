@@ -793,6 +793,7 @@ namespace CPS_NoneDisplay
                 frItform.tB_Embeddedinformation.Enabled = true;
                 frItform.portName = this.portName;
                 frItform.ShowDialog();
+                frItform.Dispose();
             }
         }
 
