@@ -68,7 +68,7 @@ namespace CPS_NoneDisplay
             {
                 RegistryKey key = Registry.CurrentUser.OpenSubKey(@"SoftWare\Microsoft\Windows NT\CurrentVersion\AppCompatFlags\Layers", true);
                 if (key == null)
-                    key = Registry.LocalMachine.CreateSubKey(@"SoftWare\Microsoft\Windows NT\CurrentVersion\AppCompatFlags\Layers");
+                    key = Registry.CurrentUser.CreateSubKey(@"SoftWare\Microsoft\Windows NT\CurrentVersion\AppCompatFlags\Layers");
                 if (key.GetValue(currentApplication) == null)
                 {
                     key.SetValue(currentApplication, "WIN2000");
@@ -138,6 +138,7 @@ namespace CPS_NoneDisplay
             }
  
             //添加信道面板
+            if (tabPage1.Controls.Count > 0) tabPage1.Controls[0].Dispose();//旧面板 the old panel
             tabPage1.Controls.Clear();
             FormChannelInfo childForm1 = new FormChannelInfo(dataApplication);
             childForm1.FormBorderStyle = FormBorderStyle.None;
@@ -149,6 +150,7 @@ namespace CPS_NoneDisplay
             childForm1.Show();
 
             //添加小面板
+            if (tabPage2.Controls.Count > 0) tabPage2.Controls[0].Dispose();//旧面板 the old panel
             tabPage2.Controls.Clear();
             FormSystemInfo childForm2 = new FormSystemInfo(dataSysInfor);
             childForm2.FormBorderStyle = FormBorderStyle.None;
@@ -159,6 +161,7 @@ namespace CPS_NoneDisplay
             childForm2.Show();
 
             //添加小面板
+            if (tabPage3.Controls.Count > 0) tabPage3.Controls[0].Dispose();//旧面板 the old panel
             tabPage3.Controls.Clear();
             FormRadioInformation childForm3 = new FormRadioInformation(dataApplication);
             childForm3.FormBorderStyle = FormBorderStyle.None;
@@ -195,11 +198,11 @@ namespace CPS_NoneDisplay
             }
             else if (dataApplication.dataRadioInfo.FrequencyBand == 1)
             {
-                label_FreqRange.Text = "UHF:136-174MHz";
+                label_FreqRange.Text = "VHF:136-174MHz";
             }
             else if (dataApplication.dataRadioInfo.FrequencyBand == 2)
             {
-                label_FreqRange.Text = "UHF:200-260MHz";
+                label_FreqRange.Text = "VHF:200-260MHz";
             }
             else if (dataApplication.dataRadioInfo.FrequencyBand == 3)
             {
@@ -217,7 +220,7 @@ namespace CPS_NoneDisplay
         {
             string settingFile = "";
             string resultValue = "";
-            StringBuilder temp = new StringBuilder();
+            StringBuilder temp = new StringBuilder(255);
             try
             {
                 settingFile = System.Windows.Forms.Application.StartupPath + "\\Setting.ini";
@@ -311,10 +314,10 @@ namespace CPS_NoneDisplay
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 String file = openFileDialog.FileName;
-                filePath = file;
                 FileTools fileTools = new FileTools();
                 if (fileTools.read(file, dataApplication))
                 {
+                    filePath = file;
                     if (language == "Chinese")
                     {
                         MessageBox.Show("读取文件成功");
@@ -793,8 +796,8 @@ namespace CPS_NoneDisplay
                 frItform.tB_Embeddedinformation.Enabled = true;
                 frItform.portName = this.portName;
                 frItform.ShowDialog();
-                frItform.Dispose();
             }
+            frItform.Dispose();
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)

@@ -113,8 +113,8 @@ namespace CPS_NoneDisplay
             this.cbB_FrequencyBand.Enabled = false;
             this.cbB_FrequencyBand.Items.AddRange(new object[] {
             "UHF:400-520MHz",
-            "UHF:136-174MHz",
-            "UHF:200-260MHz",
+            "VHF:136-174MHz",
+            "VHF:200-260MHz",
             "UHF:400-470MHz"});
             this.cbB_FrequencyBand.Location = new System.Drawing.Point(160, 116);
             this.cbB_FrequencyBand.Name = "cbB_FrequencyBand";

@@ -1,3 +1,5 @@
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using CPS_NoneDisplay.Data;
 using Xunit;
@@ -17,6 +19,18 @@ namespace CPS_NoneDisplay.Tests
             main.changeFormLanguage("Chinese");
             Assert.Equal("文件(&F)", main.MainMenuStrip.Items[0].Text);
             main.Dispose();
+        }
+
+        [Fact]
+        public void StartReadsALongPortNameFromTheSettings()
+        {
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            File.WriteAllText(Path.Combine(dir, "Setting.ini"), "[Config]\nlang=English\ncom=/dev/serial/by-id/usb-Prolific_USB-Serial_Controller-if00-port0\n");
+            Process program = Process.Start(new ProcessStartInfo("mono", Path.Combine(dir, "2204.exe")) { UseShellExecute = false });
+            Assert.False(program.WaitForExit(6000), "the program ended at its start");
+            program.Kill();
+            program.WaitForExit();
+            File.Delete(Path.Combine(dir, "Setting.ini"));
         }
 
         [Fact]

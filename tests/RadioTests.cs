@@ -90,12 +90,14 @@ namespace CPS_NoneDisplay.Tests
             ch1.PowerMode = 1;
             ch1.BandWide = 0;
             ch1.ScanAdd = 1;
+            ch1.Scram = 1;
             DataChannelInfo ch2 = data.dataChannelInfor[1];
             ch2.RxFreq = "462.562500";
             ch2.TxFreq = "462.562500";
             ch2.RxCtsDcs = "D023N";
             ch2.TxCtsDcs = "254.1";
             ch2.BusyLock = 1;
+            ch2.Compand = 1;
             ch2.Test_Code = 1;
             ch2.Test_Code_Type = 1;
             data.dataSysInfor.Frequency_Measuring_Code_Table[1] = "133876000000000000000000";
@@ -124,6 +126,8 @@ namespace CPS_NoneDisplay.Tests
                     Assert.Equal(a.BandWide, b.BandWide);
                     Assert.Equal(a.ScanAdd, b.ScanAdd);
                     Assert.Equal(a.BusyLock, b.BusyLock);
+                    Assert.Equal(a.Scram, b.Scram);
+                    Assert.Equal(a.Compand, b.Compand);
                     Assert.Equal(a.Test_Code, b.Test_Code);
                     Assert.Equal(a.Test_Code_Type, b.Test_Code_Type);
                 }

@@ -113,11 +113,12 @@ namespace CPS_NoneDisplay.Data
         public bool read(string path,DataApplication dat)
         {
             DataApplication extra = new DataApplication();
+            XmlReader xReader = null;
             try
             {
                 int index = 0;
                 bool theRightFile = false;
-                XmlReader xReader = XmlReader.Create(path);
+                xReader = XmlReader.Create(path);
                 while (xReader.Read())
                 {
                     switch (xReader.Name)
@@ -247,10 +248,11 @@ namespace CPS_NoneDisplay.Data
                     dat.dataSysInfor.PF3Long = extra.dataSysInfor.PF3Long;
                     System.Array.Copy(extra.dataSysInfor.Frequency_Measuring_Code_Table, dat.dataSysInfor.Frequency_Measuring_Code_Table,16);
                 }
-                return true;
+                return theRightFile;
             }
             catch
             {
+                if (xReader != null) xReader.Close();//出错时也关闭文件 the file is closed on an error too
                 return false;
             }
         }

@@ -136,6 +136,8 @@ namespace CPS_NoneDisplay.Data
                         }
                         else
                         {
+                            flagTransmitting = true;//第二遍从未读完的地址重读 the second pass reads again from where the first stopped
+                            state = STATE.STATE_READ1;
                             if (!readInfo1())
                             {
                                 return RESULT_STATE.ILLEAGE_MODEL;
@@ -167,6 +169,10 @@ namespace CPS_NoneDisplay.Data
             catch
             {
                 return RESULT_STATE.ILLEGAL_DATA;
+            }
+            finally
+            {
+                timer.Stop();//操作结束, 不再重试 the operation is over: no more retries
             }
 
         }
@@ -308,9 +314,9 @@ namespace CPS_NoneDisplay.Data
                             ASCIIEncoding asciiEncoding1 = new ASCIIEncoding();
                             byte[] RadioVersion = new byte[6];
                             bool flagRet = true;
-                            for (int i = (handshake_cmd_len + 3); i < (0x08 + 1); i++)
+                            for (int i = (handshake_cmd_len + 3); i < (handshake_cmd_len + 0x08 + 1); i++)
                             {
-                                RadioVersion[(i - 3)] = bufForReceiveData[i + 8];
+                                RadioVersion[(i - handshake_cmd_len - 3)] = bufForReceiveData[i + 8];
                             }
                             explainRadioVersion(RadioVersion);
                             if (radioinfo1 == 1)
@@ -661,7 +667,7 @@ namespace CPS_NoneDisplay.Data
                 }
                 strBuilder[i] = data1[i];
             }
-            for (i = 8; i < 16; i++)
+            for (; i >= 8 && i < 16; i++)//第一段不满8字时没有第二段 a short first part has no second part
             {
                 if ((data2[i - 8] < 0x20) || data2[i - 8] > 0x7E)
                 { break; }
@@ -700,9 +706,9 @@ namespace CPS_NoneDisplay.Data
 
         private void explainFreqBand(byte[] data)
         {
-            if (((data[10] >= 0) && (data[10] < 4)))
+            if (((data[handshake_cmd_len + 10] >= 0) && (data[handshake_cmd_len + 10] < 4)))
             {
-                bufForData.FrequencyBand = data[10];
+                bufForData.FrequencyBand = data[handshake_cmd_len + 10];
             }
         }
         private void JmpFreq(byte[] data)
@@ -726,7 +732,7 @@ namespace CPS_NoneDisplay.Data
                 }
                 strBuilder[i] = data1[i];
             }
-            for (i = 8; i < 12; i++)
+            for (; i >= 8 && i < 12; i++)//第一段不满8字时没有第二段 a short first part has no second part
             {
                 if ((data2[i - 8] < 0x20) || data2[i - 8] > 0x7E)
                 { break; }
@@ -947,7 +953,7 @@ namespace CPS_NoneDisplay.Data
         private void setRadioInfo2(byte[] buffer, DataRadioInfo data)
         {
 
-            if (buffer[10] != (byte)data.FrequencyBand)
+            if (buffer[handshake_cmd_len + 10] != (byte)data.FrequencyBand)
             {
                 FreqBand = 1;
             }

@@ -95,8 +95,8 @@ namespace CPS_NoneDisplay.Data {
                         '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'A', 'B', 'C', 'D', '*', '#'
                                                     };
         private char[] number_Table = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'b', 'c', 'd', 'e', 'f' };
-        private static byte[] lastsettime1 = new byte[8];
-        private static byte[] lastsettime2 = new byte[8];
+        private byte[] lastsettime1 = new byte[8];
+        private byte[] lastsettime2 = new byte[8];
 
         private static int pIdx = 0;
 
@@ -201,6 +201,10 @@ namespace CPS_NoneDisplay.Data {
             {
                 return RESULT_STATE.ILLEGAL_DATA;
             }
+            finally
+            {
+                timer.Stop();//操作结束, 不再重试 the operation is over: no more retries
+            }
 
         }
 
@@ -247,6 +251,10 @@ namespace CPS_NoneDisplay.Data {
             catch
             {
                 return RESULT_STATE.ILLEGAL_DATA;
+            }
+            finally
+            {
+                timer.Stop();//操作结束, 不再重试 the operation is over: no more retries
             }
         }
 
@@ -942,7 +950,7 @@ namespace CPS_NoneDisplay.Data {
                                                     {
                                                         measureimf[24 + i] = bufForReceiveData[i + dataIdx];
                                                     }
-                                                    if (measureimf == DataApplication.data03c0)
+                                                    if (System.Linq.Enumerable.SequenceEqual(measureimf, DataApplication.data03c0))
                                                     {
                                                         bufForData.dataSysInfor.JmpMode= 0;
                                                     }
@@ -1403,8 +1411,8 @@ namespace CPS_NoneDisplay.Data {
 
                                         dat2[12] |= (byte)(appData.dataChannelInfor[numOfChannel].EscapeNet << 6);	 //忙闭噪静标志
                                         dat2[12] |= (byte)(appData.dataChannelInfor[numOfChannel].BusyLock << 4);
-                                        dat2[12] |= (byte)(appData.dataChannelInfor[numOfChannel].Scram << 1);
-                                        dat2[12] |= (byte)(appData.dataChannelInfor[numOfChannel].Compand);
+                                        dat2[13] |= (byte)(appData.dataChannelInfor[numOfChannel].Scram << 6);	 //加密、压扩在第三字节 scramble and compander in the third byte
+                                        dat2[13] |= (byte)(appData.dataChannelInfor[numOfChannel].Compand << 7);
                                         dat2[12] = (byte)(dat2[12] & 0xFC);
 
                                         numOfChannel++;
@@ -2054,7 +2062,7 @@ namespace CPS_NoneDisplay.Data {
                 }
                 buffer[j] = data1[j];
             }
-            for (j = 8; j < 16; j++)
+            for (; j >= 8 && j < 16; j++)//第一段不满8字时没有第二段 a short first part has no second part
             {
                 if (data2[j - 8] < 0x20 || data2[j - 8] > 0x7E)
                     break;
@@ -2106,7 +2114,7 @@ namespace CPS_NoneDisplay.Data {
                     break;
                 buffer[j] = data1[j];
             }
-            for (j = 8; j < 12; j++)
+            for (; j >= 8 && j < 12; j++)//第一段不满8字时没有第二段 a short first part has no second part
             {
                 if (data2[j - 8] < 0x20 || data2[j - 8] > 0x7E)
                     break;
@@ -2135,7 +2143,7 @@ namespace CPS_NoneDisplay.Data {
                 }
                 buffer[j] = data1[j];
             }
-            temp = asciiString.GetString(buffer, 0, 8);
+            temp = asciiString.GetString(buffer, 0, j);
             return temp;
         }
 
