@@ -356,7 +356,7 @@ namespace CPS_NoneDisplay.Data
 
                                     for (int i = 0; i < (6 - strPwd.Length); i++)
                                     {
-                                        checkkey_read[strPwd.Length + 4] = 0x00;
+                                        checkkey_read[strPwd.Length + i + 4] = 0x00;
                                     }
 
                                     Composition_Package(checkkey_read);
@@ -376,7 +376,7 @@ namespace CPS_NoneDisplay.Data
                                     }
                                     for (int i = 0; i < (6 - strPwd.Length); i++)
                                     {
-                                        checkkey_write[strPwd.Length + 4] = 0x00;
+                                        checkkey_write[strPwd.Length + i + 4] = 0x00;
                                     }
                                     Composition_Package(checkkey_write);
                                     sp.Write(send_data_package, 0, (checkkey_write.Length + 1));
