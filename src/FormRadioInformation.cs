@@ -20,13 +20,13 @@ namespace CPS_NoneDisplay
             {
                 cbB_Model.SelectedIndex = info.Model;
             }
-            tB_SerialNumber.Text = info.SerialNumber.TrimEnd('\0');
+            tB_SerialNumber.Text = info.SerialNumber;
             tB_SoftwareVersion.Text = info.SoftwareVersion;
             if (info.FrequencyBand < cbB_FrequencyBand.Items.Count)
             {
                 cbB_FrequencyBand.SelectedIndex = info.FrequencyBand;
             }
-            tB_Embeddedinformation.Text = info.Embeddedinformation.TrimEnd('\0');
+            tB_Embeddedinformation.Text = info.Embeddedinformation;
             if (info.JmpFreq < cbB_JmpFreq.Items.Count)
             {
                 cbB_JmpFreq.SelectedIndex = info.JmpFreq;

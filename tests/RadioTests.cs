@@ -173,7 +173,7 @@ namespace CPS_NoneDisplay.Tests
             {
                 Assert.Equal(RESULT_STATE.SUCCESS, radio.Run(data, WRIFREQ_DIR.DIR_WRITE, true));
                 DataApplication read = readBack(radio, "");
-                Assert.Equal("SN0001", read.dataRadioInfo.SerialNumber.TrimEnd('\0'));
+                Assert.Equal("SN0001", read.dataRadioInfo.SerialNumber);
                 Assert.Equal("EMBED-INFO-1234", read.dataRadioInfo.Embeddedinformation);
             }
         }
