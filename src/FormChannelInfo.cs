@@ -50,8 +50,8 @@ namespace CPS_NoneDisplay
             {
                 column.Items.Clear();
                 column.Items.Add(offText());
-                column.Items.AddRange(CommonFuncticon.CTCSSList.ToArray());
-                column.Items.AddRange(CommonFuncticon.DCSList.ToArray());
+                column.Items.AddRange(CommonFunction.CTCSSList.ToArray());
+                column.Items.AddRange(CommonFunction.DCSList.ToArray());
             }
             col_PowerMode.Items.Clear();
             col_PowerMode.Items.AddRange(english ? new object[] { "High", "Low" } : new object[] { "高", "低" });

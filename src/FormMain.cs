@@ -79,7 +79,7 @@ namespace CPS_NoneDisplay
                 }
             }
             this.InitializeComponent();
-            CommonFuncticon.InitCodes();
+            CommonFunction.InitCodes();
 
             instanceFormChInfo = new FormChannelInfo(dataApplication);
             Size iconSize = new Size(32, 32);

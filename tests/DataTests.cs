@@ -89,15 +89,15 @@ namespace CPS_NoneDisplay.Tests
             // ^ g<<11 = 0x233000, ^ g<<10 = 0x12E400, ^ g<<9 = 0x0A0E00, ^ g<<8 = 0x067B00, ^ g<<7 = 0x004180,
             // ^ g<<3 = 0x002228, ^ g<<2 = 0x0013FC, ^ g<<1 = 0x000B16, ^ g = 0x000763.
             // Word: parity << 12 | data = 0x763813; inverted: its 23-bit complement 0x09C7EC.
-            Assert.Equal(new byte[] { 0x76, 0x38, 0x13 }, CommonFuncticon.caculateFMnormalcode("D023N", 0));
-            Assert.Equal(new byte[] { 0x09, 0xC7, 0xEC }, CommonFuncticon.caculateFMnormalcode("D023I", 1));
+            Assert.Equal(new byte[] { 0x76, 0x38, 0x13 }, CommonFunction.caculateFMnormalcode("D023N", 0));
+            Assert.Equal(new byte[] { 0x09, 0xC7, 0xEC }, CommonFunction.caculateFMnormalcode("D023I", 1));
         }
 
         [Fact]
         public void WordOfNoStandardCodeExplainsAsEmpty()
         {
-            Assert.Equal("", CommonFuncticon.octal_code_process(new byte[] { 0x76, 0x38, 0x12 }));
-            Assert.Equal("", CommonFuncticon.octal_code_process(CommonFuncticon.caculateFMnormalcode("D024N", 0)));
+            Assert.Equal("", CommonFunction.octal_code_process(new byte[] { 0x76, 0x38, 0x12 }));
+            Assert.Equal("", CommonFunction.octal_code_process(CommonFunction.caculateFMnormalcode("D024N", 0)));
         }
     }
 }

@@ -37,7 +37,7 @@ namespace CPS_NoneDisplay.Tests
         public void ChannelTableEditsReachTheChannelsAndTheCodeTable()
         {
             FormMain.SetLang("Chinese");
-            CommonFuncticon.InitCodes();
+            CommonFunction.InitCodes();
             DataApplication data = new DataApplication();
             new FormSystemInfo(data.dataSysInfor);
             FormChannelInfo form = new FormChannelInfo(data);

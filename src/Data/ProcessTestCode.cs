@@ -39,7 +39,7 @@ namespace CPS_NoneDisplay.Data
                 code_show[0] = temp2;
                 code_show[1] = temp1;
                 code_show[2] = temp;
-                str = CommonFuncticon.octal_code_process(code_show);
+                str = CommonFunction.octal_code_process(code_show);
             }
             else if (type == 3)	//临时信令
             {
@@ -96,11 +96,11 @@ namespace CPS_NoneDisplay.Data
                 {
                     if (str[4] == 'N' || str[4] == 'n')
                     {
-                        Array.Copy(CommonFuncticon.caculateFMnormalcode(str, 0), 0, test_code, 0, 3);
+                        Array.Copy(CommonFunction.caculateFMnormalcode(str, 0), 0, test_code, 0, 3);
                     }
                     else if (str[4] == 'I' || str[4] == 'i')
                     {
-                        Array.Copy(CommonFuncticon.caculateFMnormalcode(str, 1), 0, test_code, 0, 3);
+                        Array.Copy(CommonFunction.caculateFMnormalcode(str, 1), 0, test_code, 0, 3);
                     }
                     byte temp = test_code[0];
                     byte temp1 = test_code[1];

@@ -2387,11 +2387,11 @@ namespace CPS_NoneDisplay.Data {
                     {
                         if ('N' == data[4] || 'n' == data[4])
                         {
-                            Array.Copy(CommonFuncticon.caculateFMnormalcode(data, 0), 0, retData, 1, 3);
+                            Array.Copy(CommonFunction.caculateFMnormalcode(data, 0), 0, retData, 1, 3);
                         }
                         else if ('I' == data[4] || 'i' == data[4])
                         {
-                            Array.Copy(CommonFuncticon.caculateFMnormalcode(data, 1), 0, retData, 1, 3);
+                            Array.Copy(CommonFunction.caculateFMnormalcode(data, 1), 0, retData, 1, 3);
                         }
                         else
                         {

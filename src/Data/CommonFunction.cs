@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace CPS_NoneDisplay.Data
 {
-    class CommonFuncticon
+    class CommonFunction
     {
         //信道表可选的CTCSS频率 CTCSS tones the channel table offers
         public static List<string> CTCSSList = new List<string>();
