@@ -100,19 +100,19 @@ namespace CPS_NoneDisplay
         /// <summary>
         /// 测码按WriFreq写入的格式存入测频码储存表 Stores a test code in Frequency_Measuring_Code_Table, as WriFreq writes it
         /// </summary>
-        /// <returns>LoadTextCode不接受时为false false when LoadTextCode does not take it</returns>
+        /// <returns>LoadTestCode不接受时为false false when LoadTestCode does not take it</returns>
         private bool setTestCode(int i, string code, int type)
         {
             string hex;
             try
             {
-                hex = BitConverter.ToString(ProcessTestCode.LoadTextCode(code, type)).Replace("-", "");
+                hex = BitConverter.ToString(ProcessTestCode.LoadTestCode(code, type)).Replace("-", "");
             }
             catch
             {
                 return false;
             }
-            if ((type == 1 || type == 2) && code != "" && ProcessTestCode.ExplainTextCode(type, hex) == "")
+            if ((type == 1 || type == 2) && code != "" && ProcessTestCode.ExplainTestCode(type, hex) == "")
             {
                 return false;//不是DCS码 no DCS code
             }

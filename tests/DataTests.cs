@@ -67,17 +67,17 @@ namespace CPS_NoneDisplay.Tests
         [InlineData(3, "0123456789AB", "0123456789AB000000000000")]
         public void TestCodeLoadsAndExplainsBack(int type, string code, string hex)
         {
-            Assert.Equal(hex, BitConverter.ToString(ProcessTestCode.LoadTextCode(code, type)).Replace("-", ""));
+            Assert.Equal(hex, BitConverter.ToString(ProcessTestCode.LoadTestCode(code, type)).Replace("-", ""));
             string expected = type == 3 ? hex : code;
-            Assert.Equal(expected, ProcessTestCode.ExplainTextCode(type, hex));
+            Assert.Equal(expected, ProcessTestCode.ExplainTestCode(type, hex));
         }
 
         [Fact]
         public void TestCodeOffExplainsAsNone()
         {
             FormMain.SetLang("English");
-            string hex = BitConverter.ToString(ProcessTestCode.LoadTextCode("Off", 0)).Replace("-", "");
-            Assert.Equal("None", ProcessTestCode.ExplainTextCode(0, hex));
+            string hex = BitConverter.ToString(ProcessTestCode.LoadTestCode("Off", 0)).Replace("-", "");
+            Assert.Equal("None", ProcessTestCode.ExplainTestCode(0, hex));
             FormMain.SetLang("Chinese");
         }
 

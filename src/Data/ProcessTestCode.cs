@@ -12,7 +12,7 @@ namespace CPS_NoneDisplay.Data
         /// <param name="code">测试码</param>
         /// <returns>返回格式化后的字符串</returns>
         /// <remarks>完成时间：2014/10/20</remarks>
-        public static string ExplainTextCode(int type, string code)
+        public static string ExplainTestCode(int type, string code)
         {
             string str;
             byte[] code_temp = new byte[12];	// 测试码，类型	
@@ -82,7 +82,7 @@ namespace CPS_NoneDisplay.Data
         /// <param name="type">测试码类型</param>
         /// <returns>字节数组型测试码</returns>
         /// <remarks>完成时间：2014/10/20</remarks>
-        public static byte[] LoadTextCode(string str, int type)
+        public static byte[] LoadTestCode(string str, int type)
         {
             byte[] test_code = new byte[12];
             if (type == 0)	//CTCSS/CDCSS

@@ -2158,7 +2158,7 @@ namespace CPS_NoneDisplay.Data {
                     strCode += (code[i * 12 + j]).ToString("X2");
                 }
                 data.Frequency_Measuring_Code_Table[i] = strCode;
-                bufForData.dataChannelInfor[i].Frequency_measuring_code_1 = ProcessTestCode.ExplainTextCode(bufForData.dataChannelInfor[i].Test_Code_Type, strCode);
+                bufForData.dataChannelInfor[i].Frequency_measuring_code_1 = ProcessTestCode.ExplainTestCode(bufForData.dataChannelInfor[i].Test_Code_Type, strCode);
             }
 
         }
