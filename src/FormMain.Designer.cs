@@ -53,11 +53,11 @@ namespace CPS_NoneDisplay
             this.tsBtn_New = new System.Windows.Forms.ToolStripButton();
             this.tsBtn_Open = new System.Windows.Forms.ToolStripButton();
             this.tsBtn_Save = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton4 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.tsBtn_Read = new System.Windows.Forms.ToolStripButton();
             this.tsBtn_SysInfo = new System.Windows.Forms.ToolStripButton();
             this.tsBtn_DTMFInfo = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton7 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsBtn_Write = new System.Windows.Forms.ToolStripButton();
             this.panel1 = new System.Windows.Forms.Panel();
             this.label_model = new System.Windows.Forms.Label();
@@ -227,11 +227,11 @@ namespace CPS_NoneDisplay
             this.tsBtn_New,
             this.tsBtn_Open,
             this.tsBtn_Save,
-            this.toolStripButton4,
+            this.toolStripSeparator1,
             this.tsBtn_Read,
             this.tsBtn_SysInfo,
             this.tsBtn_DTMFInfo,
-            this.toolStripButton7,
+            this.toolStripSeparator2,
             this.tsBtn_Write});
             resources.ApplyResources(this.toolStrip, "toolStrip");
             this.toolStrip.Name = "toolStrip";
@@ -258,10 +258,10 @@ namespace CPS_NoneDisplay
             this.tsBtn_Save.Name = "tsBtn_Save";
             this.tsBtn_Save.Click += new System.EventHandler(this.mS_File_Save_Click);
             // 
-            // toolStripButton4
+            // toolStripSeparator1
             // 
-            this.toolStripButton4.Name = "toolStripButton4";
-            resources.ApplyResources(this.toolStripButton4, "toolStripButton4");
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            resources.ApplyResources(this.toolStripSeparator1, "toolStripSeparator1");
             // 
             // tsBtn_Read
             // 
@@ -284,10 +284,10 @@ namespace CPS_NoneDisplay
             this.tsBtn_DTMFInfo.Name = "tsBtn_DTMFInfo";
             this.tsBtn_DTMFInfo.Click += new System.EventHandler(this.mS_Edit_DTMF_Click);
             // 
-            // toolStripButton7
+            // toolStripSeparator2
             // 
-            this.toolStripButton7.Name = "toolStripButton7";
-            resources.ApplyResources(this.toolStripButton7, "toolStripButton7");
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            resources.ApplyResources(this.toolStripSeparator2, "toolStripSeparator2");
             // 
             // tsBtn_Write
             // 
@@ -433,8 +433,8 @@ namespace CPS_NoneDisplay
         private System.Windows.Forms.ToolStripButton tsBtn_DTMFInfo;
         private System.Windows.Forms.ToolStripButton tsBtn_Write;
         private System.Windows.Forms.ToolStripButton tsBtn_Read;
-        private System.Windows.Forms.ToolStripSeparator toolStripButton4;
-        private System.Windows.Forms.ToolStripSeparator toolStripButton7;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label label_Port;
         private System.Windows.Forms.Label label_Date;

@@ -82,8 +82,7 @@ namespace CPS_NoneDisplay
             CommonFunction.InitCodes();
 
             instanceFormChInfo = new FormChannelInfo(dataApplication);
-            Size iconSize = new Size(32, 32);
-            toolStrip.ImageScalingSize = iconSize;
+            toolStrip.ImageScalingSize = new Size(32, 32);
         }
 
 
@@ -785,19 +784,19 @@ namespace CPS_NoneDisplay
 
         public void FormMain_KeyDown(object sender, KeyEventArgs e)
         {
-            FormRadioInformation frItform = new FormRadioInformation(dataApplication);
+            FormRadioInformation formRadioInformation = new FormRadioInformation(dataApplication);
             if ((e.Control) && (e.KeyCode == Keys.E))
             {
-                frItform.btn_OK.Visible = true;
-                frItform.btn_Cancel.Visible = true;
-                frItform.tB_SerialNumber.Enabled = true;
-                frItform.cbB_JmpFreq.Enabled = true;
-                frItform.cbB_FrequencyBand.Enabled = true;
-                frItform.tB_Embeddedinformation.Enabled = true;
-                frItform.portName = this.portName;
-                frItform.ShowDialog();
+                formRadioInformation.btn_OK.Visible = true;
+                formRadioInformation.btn_Cancel.Visible = true;
+                formRadioInformation.tB_SerialNumber.Enabled = true;
+                formRadioInformation.cbB_JmpFreq.Enabled = true;
+                formRadioInformation.cbB_FrequencyBand.Enabled = true;
+                formRadioInformation.tB_Embeddedinformation.Enabled = true;
+                formRadioInformation.portName = this.portName;
+                formRadioInformation.ShowDialog();
             }
-            frItform.Dispose();
+            formRadioInformation.Dispose();
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
