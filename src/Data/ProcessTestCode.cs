@@ -30,14 +30,8 @@ namespace CPS_NoneDisplay.Data
             {
                 byte[] code_show = new byte[3];
                 Array.Copy(code_temp, 0, code_show, 0, 3);
-                byte temp = 0;
-                byte temp1 = 0;
-                byte temp2 = 0;
-                temp = code_show[0];
-                temp1 = code_show[1];
-                temp2 = code_show[2];
-                code_show[0] = temp2;
-                code_show[1] = temp1;
+                byte temp = code_show[0];
+                code_show[0] = code_show[2];
                 code_show[2] = temp;
                 str = CommonFunction.octal_code_process(code_show);
             }
@@ -59,12 +53,10 @@ namespace CPS_NoneDisplay.Data
         /// <remarks>完成时间：2014/10/20</remarks>
         static string explainCTCSSType(byte[] dat)
         {
-            int result = 0;
-            result = dat[2];
+            int result = dat[2];
             result = (result << 8) | dat[1];
             result = (result << 8) | dat[0];
-            double dResult = 0.0;
-            dResult = result / 10.0;
+            double dResult = result / 10.0;
             if (dResult > 260)//反向极性
             {
                 if (FormMain.GetLang() == "English")
@@ -103,10 +95,7 @@ namespace CPS_NoneDisplay.Data
                         Array.Copy(CommonFunction.caculateFMnormalcode(str, 1), 0, test_code, 0, 3);
                     }
                     byte temp = test_code[0];
-                    byte temp1 = test_code[1];
-                    byte temp2 = test_code[2];
-                    test_code[0] = temp2;
-                    test_code[1] = temp1;
+                    test_code[0] = test_code[2];
                     test_code[2] = temp;
                 }
             }

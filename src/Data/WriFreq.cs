@@ -346,7 +346,6 @@ namespace CPS_NoneDisplay.Data {
                         case STATE.STATE_HANDSHAKE3:
                             {
                                 int j = 0;
-                                ASCIIEncoding asciiString = new ASCIIEncoding();
                                 String str = "XY-588";
                                 int model = bufForData.dataRadioInfo.Model;
                                 byte[] ModelString = System.Text.Encoding.ASCII.GetBytes(str);
@@ -394,7 +393,6 @@ namespace CPS_NoneDisplay.Data {
                                 times = 1;
                                 ASCIIEncoding asciiEncoding = new ASCIIEncoding();
                                 byte[] version = new byte[6];
-                                bool flg = true;
                                 for (int i = versionIdx; i < (versionIdx + version_count); i++)
                                 {
                                     version[i - versionIdx] = bufForReceiveData[i];
@@ -543,16 +541,12 @@ namespace CPS_NoneDisplay.Data {
             byte[] dataRadioInfo = new byte[8];  //版本号
             byte[] dataInsertData = new byte[8]; //额外数据
 
-            byte[] buffer3 = new byte[8];
-            byte[] buffer4 = new byte[8];
             //值为992 3E0
             eepAddr = 0x3E0;
 
             read_cmd[4] = (byte)(eepAddr >> 8);
             read_cmd[5] = (byte)(eepAddr);
 
-            int j = 0;
-            int k = 0;
             state = STATE.STATE_READ1;
             while (flagTransmitting == true)
             {
@@ -772,15 +766,12 @@ namespace CPS_NoneDisplay.Data {
             byte[] dataRadioInfo = new byte[8];
             byte[] dataInsertData = new byte[8];
 
-            byte[] buffer3 = new byte[8];
-            byte[] buffer4 = new byte[8];
 
             byte[] measureimf = new byte[32];
             byte[] measureimf1 = new byte[192];
             int measureimflen = 0;
 
             state = STATE.STATE_READ1;
-            int m = 0;
             while (flagTransmitting == true)
             {
                 if (flagRetry == false)
@@ -911,7 +902,7 @@ namespace CPS_NoneDisplay.Data {
                                                 }
                                                 else if ((eepAddr >= 0x0238) && (eepAddr <= 0x02F0))
                                                 {
-                                                    for (int i = 0; i < 8; i++)
+                                                    for (int i = 0; i < data_count; i++)
                                                     {
                                                         measureimf1[measureimflen++] = dataChannelInfo[i];
                                                     }
@@ -1368,9 +1359,6 @@ namespace CPS_NoneDisplay.Data {
         /// <returns></returns>
         private bool writeInfo()
         {
-            int j = 0;
-            string tempStr = "";
-            string tempStr1 = "";
 
             int measureimflen = 0;
 
@@ -1393,8 +1381,7 @@ namespace CPS_NoneDisplay.Data {
                                 {
                                     if ((eepAddr & 0x08) == 0x08)
                                     {
-                                        byte[] data1 = new byte[2];
-                                        data1 = caculateSubAudio(appData.dataChannelInfor[numOfChannel].RxCtsDcs);
+                                        byte[] data1 = caculateSubAudio(appData.dataChannelInfor[numOfChannel].RxCtsDcs);
                                         dat2[7] = data1[0];		//接收哑音
                                         dat2[8] = data1[1];
                                         data1 = caculateSubAudio(appData.dataChannelInfor[numOfChannel].TxCtsDcs);
@@ -2066,7 +2053,7 @@ namespace CPS_NoneDisplay.Data {
             {
                 if (data2[j - 8] < 0x20 || data2[j - 8] > 0x7E)
                     break;
-                buffer[j] = 0; buffer[j] = data2[j - 8];
+                buffer[j] = data2[j - 8];
             }
             if (j > 0)
             {
@@ -2118,7 +2105,7 @@ namespace CPS_NoneDisplay.Data {
             {
                 if (data2[j - 8] < 0x20 || data2[j - 8] > 0x7E)
                     break;
-                buffer[j] = 0; buffer[j] = data2[j - 8];
+                buffer[j] = data2[j - 8];
             }
             if (j > 0)
             {
@@ -2234,12 +2221,12 @@ namespace CPS_NoneDisplay.Data {
                 int data = a << 8 | b << 4 | c;
                 if (strDat[4] == 'N')
                 {
-                    retValue[0] = (byte)((byte)(data >> 8) | 0x80);
+                    retValue[0] = (byte)((data >> 8) | 0x80);
                     retValue[1] = (byte)data;
                 }
                 else
                 {
-                    retValue[0] = (byte)((byte)(data >> 8) | 0xC0);
+                    retValue[0] = (byte)((data >> 8) | 0xC0);
                     retValue[1] = (byte)data;
                 }
             }
@@ -2469,9 +2456,9 @@ namespace CPS_NoneDisplay.Data {
                 else if (pwdstr[i] >= 65 && pwdstr[i] <= 68)
                     value[i + 0x01] = (byte)(pwdstr[i] - 55);
                 else if (pwdstr[i] == 42)
-                    value[i + 0x01] = (byte)14;
+                    value[i + 0x01] = 14;
                 else if (pwdstr[i] == 35)
-                    value[i + 0x01] = (byte)15;
+                    value[i + 0x01] = 15;
             }
             return value;
         }

@@ -263,7 +263,6 @@ namespace CPS_NoneDisplay.Data
                         /*这里要做机型检查*/
                         case STATE.STATE_HANDSHAKE3:
                             int modelPD = 0;
-                            int isLen = 3;
                             
                             int dataModel = bufForData.Model;
                             ASCIIEncoding asciiEncoding = new ASCIIEncoding();
@@ -313,7 +312,6 @@ namespace CPS_NoneDisplay.Data
                         case STATE.STATE_HANDSHAKE4:
                             ASCIIEncoding asciiEncoding1 = new ASCIIEncoding();
                             byte[] RadioVersion = new byte[6];
-                            bool flagRet = true;
                             for (int i = (handshake_cmd_len + 3); i < (handshake_cmd_len + 0x08 + 1); i++)
                             {
                                 RadioVersion[(i - handshake_cmd_len - 3)] = bufForReceiveData[i + 8];
@@ -344,7 +342,6 @@ namespace CPS_NoneDisplay.Data
                             }
                             else
                             {
-                                asciiEncoding1 = new ASCIIEncoding();
                                 byte[] strPwd = asciiEncoding1.GetBytes(FormSystemInfo.systemInfoDat.OptPwd);
                                 if (opDir == WRIFREQ_DIR.DIR_READ)
                                 {
@@ -425,7 +422,6 @@ namespace CPS_NoneDisplay.Data
 
         private bool readInfo1()
         {
-            byte[] buffer1 = new byte[8], buffer2 = new byte[8];
             byte[] bufferEmbed = new byte[8];
             byte[] bufferEmbed2 = new byte[8];
             while (flagTransmitting)
@@ -567,13 +563,13 @@ namespace CPS_NoneDisplay.Data
                                     case 0x03F0:
                                         for (int i = 0; i < 8; i++)
                                         {
-                                            dat2[i + 4 + 3] = insertData[i + 0];
+                                            dat2[i + 4 + 3] = insertData[i];
                                         }
                                         break;
                                     case 0x03F8:
                                         for (int i = 8; i < 16; i++)
                                         {
-                                            dat2[i - 8 + 4 + 3] = insertData[i + 0];
+                                            dat2[i - 8 + 4 + 3] = insertData[i];
                                         }
                                         break;
                                 }
@@ -671,7 +667,6 @@ namespace CPS_NoneDisplay.Data
             {
                 if ((data2[i - 8] < 0x20) || data2[i - 8] > 0x7E)
                 { break; }
-                strBuilder[i] = 0;
                 strBuilder[i] = data2[i - 8];
             }
             if (i > 0)
@@ -736,7 +731,6 @@ namespace CPS_NoneDisplay.Data
             {
                 if ((data2[i - 8] < 0x20) || data2[i - 8] > 0x7E)
                 { break; }
-                strBuilder[i] = 0;
                 strBuilder[i] = data2[i - 8];
             }
             if (i > 0)
@@ -845,8 +839,8 @@ namespace CPS_NoneDisplay.Data
             buffer[10] = (byte)(data.PF2Long);
             buffer[11] = (byte)(data.PF3Short);
             buffer[12] = (byte)(data.PF3Long);
-            buffer[13] = (byte)0xFF;
-            buffer[14] = (byte)0xFF;
+            buffer[13] = 0xFF;
+            buffer[14] = 0xFF;
         }
         private void loadProgramPwd(byte[] buffer, DataSystemInfo data)
         {
@@ -871,7 +865,7 @@ namespace CPS_NoneDisplay.Data
             buffer[8] = (byte)(data.DtmfPreloadTime + 5);
             buffer[9] = (byte)(data.FirstWordTime + 1);
             buffer[10] = (byte)(data.FirstWordDelayTime + 1);
-            buffer[11] = (byte)(0);
+            buffer[11] = 0;
             buffer[11] |= (byte)(data.SideTone << 7);
             buffer[11] |= (byte)(data.RemoteKillType << 6);
             buffer[11] |= (byte)(data.AutoResponse << 4);
@@ -897,11 +891,11 @@ namespace CPS_NoneDisplay.Data
                 }
                 else if (bytes[i] == 0x2A)
                 {
-                    bytesDTMFWord[i + 1] = (byte)(0x0E);
+                    bytesDTMFWord[i + 1] = 0x0E;
                 }
                 else if (bytes[i] == 0x23)
                 {
-                    bytesDTMFWord[i + 1] = (byte)(0x0F);
+                    bytesDTMFWord[i + 1] = 0x0F;
                 }
             }
             return bytesDTMFWord;
